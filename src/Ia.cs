@@ -85,6 +85,11 @@ public class Ia : MonoBehaviour {
 
 	public void cambiarAnimacionFunction(string animacion,GameObject jugador,animacionPlayer funcAnimacion)
 	{
+		if(animacion!=tempAnimacion)
+		{
+			jugador.animation.CrossFade(animacion);
+			tempAnimacion=animacion;
+		}
 	}
 
 	public void presionandoEnPantalla(GameObject jugador,animacionPlayer funcion)

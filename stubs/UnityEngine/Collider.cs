@@ -1,0 +1,6 @@
+// A plain stand-in for the Unity engine: only what the game's scripts and its start call.
+namespace UnityEngine;
+
+public class Collider : Component
+{
+}

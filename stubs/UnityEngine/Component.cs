@@ -1,0 +1,8 @@
+// A plain stand-in for the Unity engine: only what the game's scripts and its start call.
+namespace UnityEngine;
+
+public class Component : Object
+{
+	public GameObject gameObject;
+	public GUITexture guiTexture => gameObject.guiTexture;
+}

@@ -1,0 +1,15 @@
+// A plain stand-in for the Unity engine: only what the game's scripts and its start call.
+namespace UnityEngine;
+
+public struct Quaternion
+{
+	public float x, y, z, w;
+
+	public Quaternion(float x, float y, float z, float w)
+	{
+		this.x = x;
+		this.y = y;
+		this.z = z;
+		this.w = w;
+	}
+}
