@@ -53,7 +53,8 @@ public static class Escenas
 		escenario.personajePosicion = Objeto("inicio", 100).transform;
 		escenario.monstruoModelo1 = Modelo<enemigosIA>("monstruo");
 		escenario.poscionesMonstruo1 = Array.ConvertAll(monstruosX, x => Objeto("punto", x).transform);
-		escenario.mana = Modelo<VidaManaAnimacion>("mana", true);
+		escenario.mana = Objeto("mana");
+		escenario.mana.AddComponent<VidaManaAnimacion>();
 		escenario.Gui1 = Panel("Gui1", 0);
 		escenario.Gui2 = Panel("Gui2", 20);
 		escenario.Gui3 = Panel("Gui3", 40);
@@ -92,9 +93,10 @@ public static class Escenas
 		return objeto;
 	}
 
-	static GameObject Modelo<T>(string nombre, bool enEscena = false) where T : Component, new()
+	// A prefab: an asset, out of the scene.
+	static GameObject Modelo<T>(string nombre) where T : Component, new()
 	{
-		GameObject modelo = Objeto(nombre, enEscena: enEscena);
+		GameObject modelo = Objeto(nombre, enEscena: false);
 		modelo.AddComponent<T>();
 		return modelo;
 	}

@@ -24,13 +24,18 @@ public class PantallasTests : Escena
 		Assert.Equal("historia", Application.loadedLevelName);
 	}
 
+	static presionarAlgunboton MenuConClic(string idioma)
+	{
+		cerrarAplicacion.Idioma = idioma;
+		camaraMenu.permisoPresionar = true;
+		Input.pressed.Add(KeyCode.Mouse0);
+		return Menu();
+	}
+
 	[Fact]
 	public void Menu_unClicMuestraLaCargaYCargaElEscenario()
 	{
-		cerrarAplicacion.Idioma = "Español";
-		camaraMenu.permisoPresionar = true;
-		presionarAlgunboton menu = Menu();
-		Input.pressed.Add(KeyCode.Mouse0);
+		presionarAlgunboton menu = MenuConClic("Español");
 		Cuadros(1);
 		Assert.True(menu.loading.active);
 		Assert.False(menu.loadingEnglish.active);
@@ -40,10 +45,7 @@ public class PantallasTests : Escena
 	[Fact]
 	public void Menu_pausadoOSinPermisoNoHaceNadaYEnInglesMuestraLaCargaInglesa()
 	{
-		cerrarAplicacion.Idioma = "English";
-		camaraMenu.permisoPresionar = true;
-		presionarAlgunboton menu = Menu();
-		Input.pressed.Add(KeyCode.Mouse0);
+		presionarAlgunboton menu = MenuConClic("English");
 		Time.timeScale = 0;
 		Cuadros(1);
 		Time.timeScale = 1;
