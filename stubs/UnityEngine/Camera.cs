@@ -3,7 +3,7 @@ namespace UnityEngine;
 
 public class Camera : Component
 {
-	public static Camera main => (Camera)GameObject.scene.Find(obj => obj.active && obj.tag == "MainCamera")?.GetComponent(typeof(Camera));
+	public static Camera main => (Camera)GameObject.Live().Find(obj => obj.tag == "MainCamera")?.GetComponent(typeof(Camera));
 
 	// A plain top-down view: straight down from the camera moved by the screen point, one pixel one unit.
 	public Ray ScreenPointToRay(Vector3 position)

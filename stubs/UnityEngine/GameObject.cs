@@ -33,5 +33,8 @@ public class GameObject : Object
 		return component;
 	}
 
-	public static GameObject Find(string name) => scene.Find(obj => obj.active && obj.name == name);
+	// The live objects: active ones in the scene, the only ones that Find, rays, cameras and frames see.
+	internal static List<GameObject> Live() => scene.FindAll(obj => obj.active);
+
+	public static GameObject Find(string name) => Live().Find(obj => obj.name == name);
 }

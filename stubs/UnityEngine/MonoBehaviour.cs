@@ -11,9 +11,9 @@ public class MonoBehaviour : Component
 	public static void Frame()
 	{
 		List<MonoBehaviour> scripts = new List<MonoBehaviour>();
-		foreach (GameObject obj in GameObject.scene)
+		foreach (GameObject obj in GameObject.Live())
 			foreach (Component component in obj.components)
-				if (obj.active && component is MonoBehaviour script) scripts.Add(script);
+				if (component is MonoBehaviour script) scripts.Add(script);
 		foreach (string method in new[] { "Start", "Update", "OnGUI" })
 			foreach (MonoBehaviour script in scripts)
 				if (GameObject.scene.Contains(script.gameObject) && (method != "Start" || !script.started))

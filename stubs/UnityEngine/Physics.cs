@@ -15,10 +15,10 @@ public class Physics
 		hitInfo = new RaycastHit();
 		float nearest = float.PositiveInfinity;
 		float[] start = { origin.x, origin.y, origin.z }, step = { direction.x, direction.y, direction.z };
-		foreach (GameObject obj in GameObject.scene)
+		foreach (GameObject obj in GameObject.Live())
 		{
 			BoxCollider box = (BoxCollider)obj.GetComponent(typeof(BoxCollider));
-			if (!obj.active || box == null || (layerMask & 1 << obj.layer) == 0) continue;
+			if (box == null || (layerMask & 1 << obj.layer) == 0) continue;
 			Vector3 center = obj.transform.position;
 			float[] middle = { center.x, center.y, center.z }, size = { box.size.x, box.size.y, box.size.z };
 			float enter = float.NegativeInfinity, exit = float.PositiveInfinity;
