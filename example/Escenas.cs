@@ -62,7 +62,7 @@ public static class Escenas
 		return escenario;
 	}
 
-	// The ia scene: heroes appear at the origin on layer 8, enemies at z 10, the camera above, the ground below.
+	// The ia scene: heroes appear 50 apart along x on layer 8, enemies 5 apart at z 10, the camera above, the ground below.
 	public static Ia EscenaIa(int jugadores, int enemigos)
 	{
 		Ia ia = Objeto("ia").AddComponent<Ia>();
@@ -79,10 +79,20 @@ public static class Escenas
 		ia.camara.AddComponent<Camera>();
 		ia.numeroJugadores = jugadores;
 		ia.numeroEnemigos = enemigos;
-		ia.modelos = new[] { heroe };
-		ia.modelosMonstruos = new[] { enemigo };
-		ia.posicionPlayers = new[] { Objeto("salida").transform, Objeto("otraSalida", 50).transform };
-		ia.posicionEnemigos = new[] { Objeto("guarida", 0, 0, 10).transform };
+		ia.modelos = new GameObject[jugadores];
+		ia.posicionPlayers = new Transform[jugadores];
+		for (int i = 0; i < jugadores; i++)
+		{
+			ia.modelos[i] = heroe;
+			ia.posicionPlayers[i] = Objeto("salida", 50 * i).transform;
+		}
+		ia.modelosMonstruos = new GameObject[enemigos];
+		ia.posicionEnemigos = new Transform[enemigos];
+		for (int i = 0; i < enemigos; i++)
+		{
+			ia.modelosMonstruos[i] = enemigo;
+			ia.posicionEnemigos[i] = Objeto("guarida", 5 * i, 0, 10).transform;
+		}
 		return ia;
 	}
 

@@ -79,7 +79,7 @@ public class EscenarioDatos : MonoBehaviour
 	/// </summary>
 	public void inicializarPersonajes(double id)
 	{
-		personajes[(int)id]=(GameObject)Instantiate (personajesModelos[(int)id],personajePosicion.position,personajePosicion.rotation);
+		personajes[(int)id]=(GameObject)Instantiate (personajesModelos[id<=playerActual?(int)id-1:(int)id],personajePosicion.position,personajePosicion.rotation);
 		playersFunctions funcionPersonaje=(playersFunctions)personajes[(int)id].GetComponent(typeof(playersFunctions));
 	
 		if(id==1)funcionPersonaje.encontrarPosicion=encontrarPosicion1;
@@ -89,19 +89,19 @@ public class EscenarioDatos : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The main hero is always created at index playerActual and is given id 0, while companions
-	/// are created at indices 1 and 2.
+	/// The main hero, model playerActual, is created at index 0 and is given id 0, while companions
+	/// are created at indices 1 and 2 from the other models in order.
 	/// </summary>
 	public void crearPersonajes()
 	{
 
 		//Ahora creemos al playerActual, dependiendo el que elegimos en el menu
-		personajes[(int)playerActual]=(GameObject)Instantiate (personajesModelos[(int)playerActual],personajePosicion.position,personajePosicion.rotation);
+		personajes[0]=(GameObject)Instantiate (personajesModelos[(int)playerActual],personajePosicion.position,personajePosicion.rotation);
 
 		// Parenting the camera to the hero makes it follow without a separate follow script.
-		camara.transform.parent=personajes[(int)playerActual].transform;//Camara va a ser hija de su persona, claro
+		camara.transform.parent=personajes[0].transform;//Camara va a ser hija de su persona, claro
 
-		playersFunctions funcionPersonaje=(playersFunctions)personajes[(int)playerActual].GetComponent(typeof(playersFunctions));
+		playersFunctions funcionPersonaje=(playersFunctions)personajes[0].GetComponent(typeof(playersFunctions));
 
 		//Este personaje, no es ningun personaje secundario, por lo tanto no tiene encontrarPosicion
 		funcionPersonaje.id=0;//Este es el principal
@@ -281,7 +281,7 @@ public class EscenarioDatos : MonoBehaviour
 	/// </summary>
 	public void actualizandoMana()
 	{
-		playersFunctions jugador=(playersFunctions)personajes[(int)playerActual].GetComponent(typeof(playersFunctions));
+		playersFunctions jugador=(playersFunctions)personajes[0].GetComponent(typeof(playersFunctions));
 		
 		if(manaActual!=jugador.Mana)
 		{

@@ -39,7 +39,7 @@ public class Ia : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Every copy uses modelo[0] at posiciones[0], so all spawned objects start at the same point.
+	/// Copy i uses modelo[i] at posiciones[i].
 	/// </summary>
 	public void crearPlayers(GameObject[] creados,GameObject[] modelo,Transform[] posiciones,int maximo)
 	{
@@ -47,16 +47,15 @@ public class Ia : MonoBehaviour {
 		for(int i=0;i<maximo;i++)
 	{
 	
-	creados[i]=(GameObject)Instantiate (modelo[0],posiciones[0].position,posiciones[0].rotation);
+	creados[i]=(GameObject)Instantiate (modelo[i],posiciones[i].position,posiciones[i].rotation);
 	
 	}
 	}
 	
 	public void seguirCamara(int numero)
 	{
-		// The camera keeps its height and sits 5 units behind jugadores[0] on z, whatever the
-		// numero argument is.
-		camara.transform.position=new Vector3(jugadores[0].transform.position.x,camara.transform.position.y,jugadores[0].transform.position.z-5);
+		// The camera keeps its height and sits 5 units behind jugadores[numero] on z.
+		camara.transform.position=new Vector3(jugadores[numero].transform.position.x,camara.transform.position.y,jugadores[numero].transform.position.z-5);
 	}
 
 	// Update is called once per frame

@@ -24,7 +24,7 @@ public class scroll : MonoBehaviour
 	/// </summary>
 	public void OnGUI() {
 		
-		windowRect1 = GUI.Window(0, new Rect((float)offsetX,(float)offsetY, 114.26f, (float)negroPorcentaje), DoMyWindow, "", style);
+		windowRect1 = GUI.Window(tipo=="vida"?1:0, new Rect((float)offsetX,(float)offsetY, 114.26f, (float)negroPorcentaje), DoMyWindow, "", style);
 	}
 		
 	public void DoMyWindow(int windowID) {

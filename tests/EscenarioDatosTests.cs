@@ -30,6 +30,22 @@ public class EscenarioDatosTests : Escena
 	}
 
 	[Fact]
+	public void Start_conOtroHeroeElegidoLoPonePrimeroYLosCompanerosSonLosDemas()
+	{
+		EscenarioDatos escenario = Escenario1(3, 10);
+		escenario.playerActual = 1;
+		escenario.Start();
+		playersFunctions[] heroes = Todos<playersFunctions>().ToArray();
+		Assert.Equal(new[] { "heroe1(Clone)", "heroe0(Clone)", "heroe2(Clone)" }, Array.ConvertAll(heroes, h => h.gameObject.name));
+		Assert.Equal(new double[] { 0, 1, 2 }, Array.ConvertAll(heroes, h => h.id));
+		Assert.Same(heroes[0].gameObject.transform, escenario.camara.transform.parent);
+		Assert.Same(heroes[0].gameObject, Todos<enemigosIA>()[0].targetObject);
+		heroes[0].Mana = 70;
+		escenario.Update();
+		Assert.Equal(6, ((VidaManaAnimacion)escenario.mana.GetComponent(typeof(VidaManaAnimacion))).textureActual);
+	}
+
+	[Fact]
 	public void Companero_persigueAlPrimerMonstruoVivoCercano()
 	{
 		Escenario1(3, 0, 5, 30);

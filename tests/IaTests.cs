@@ -12,17 +12,20 @@ public class IaTests : Escena
 		Input.held.Clear();
 	}
 
-	[Fact]
-	public void Start_creaJugadoresYEnemigosEnElPrimerPunto()
+	static Vector3[] Posiciones(string nombre)
 	{
-		EscenaIa(2, 3);
+		return GameObject.scene.FindAll(o => o.name == nombre).ConvertAll(o => o.transform.position).ToArray();
+	}
+
+	[Fact]
+	public void Start_creaCadaJugadorYEnemigoConSuModeloEnSuPunto()
+	{
+		Ia ia = EscenaIa(2, 3);
+		ia.modelosMonstruos[2] = Objeto("jefe", enEscena: false);
 		Cuadros(1);
-		GameObject[] heroes = GameObject.scene.FindAll(o => o.name == "heroe(Clone)").ToArray();
-		GameObject[] enemigos = GameObject.scene.FindAll(o => o.name == "enemigo(Clone)").ToArray();
-		Assert.Equal(2, heroes.Length);
-		Assert.Equal(3, enemigos.Length);
-		Assert.All(heroes, h => Assert.Equal(new Vector3(0, 0, 0), h.transform.position));
-		Assert.All(enemigos, e => Assert.Equal(new Vector3(0, 0, 10), e.transform.position));
+		Assert.Equal(new[] { new Vector3(0, 0, 0), new Vector3(50, 0, 0) }, Posiciones("heroe(Clone)"));
+		Assert.Equal(new[] { new Vector3(0, 0, 10), new Vector3(5, 0, 10) }, Posiciones("enemigo(Clone)"));
+		Assert.Equal(new[] { new Vector3(10, 0, 10) }, Posiciones("jefe(Clone)"));
 	}
 
 	[Fact]
@@ -72,11 +75,12 @@ public class IaTests : Escena
 	}
 
 	[Fact]
-	public void Camara_sigueAlPrimerHeroe()
+	public void Camara_sigueAlHeroeElegido()
 	{
-		Ia ia = EscenaIa(1, 1);
+		Ia ia = EscenaIa(2, 1);
+		ia.playerSelecto = 1;
 		Cuadros(1);
-		GameObject.Find("heroe(Clone)").transform.position = new Vector3(3, 0, 4);
+		GameObject.scene.FindAll(o => o.name == "heroe(Clone)")[1].transform.position = new Vector3(3, 0, 4);
 		Cuadros(1);
 		Assert.Equal(new Vector3(3, 10, -1), ia.camara.transform.position);
 	}
