@@ -243,11 +243,10 @@ public class EscenarioDatos : MonoBehaviour
 	/// Maps mana to one of 21 bar frames in steps of 5, e.g. 100 gives frame 0, 50 gives frame 10
 	/// and 0 gives frame 20; any value that is not a multiple of 5 leaves the frame unchanged.
 	/// </summary>
-	public void calcularMana(double manaNumber)
+	public void calcularMana(double numero)
 	{
 		VidaManaAnimacion funcion=(VidaManaAnimacion)mana.GetComponent(typeof(VidaManaAnimacion));
 	
-				double numero=manaNumber;
 		if(numero==100)funcion.textureActual=0;
 		if(numero==95)funcion.textureActual=1;
 		if(numero==90)funcion.textureActual=2;

@@ -21,8 +21,7 @@ public string escenario="historia";
 	public void Start () { 
         // Requires an object named "posicion" in the scene; this overwrites any inspector value
         // and throws if none exists.
-        GameObject modelo=GameObject.Find("posicion");
-        posicion=modelo.transform;
+        posicion=GameObject.Find("posicion").transform;
 
 	}
 	
