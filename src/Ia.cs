@@ -117,8 +117,7 @@ public class Ia : MonoBehaviour {
 	public void estadosFunction(GameObject jugador,animacionPlayer funcion)
 	{
 		//estados:standbye,corriendo,muriendo,atacando,lastimado,
-		string estado;
-		estado=funcion.estadosPlayer;
+		string estado=funcion.estadosPlayer;
 
 		if(estado=="standbye"){
 			cambiarAnimacionFunction("Standbye",jugador,funcion);
@@ -149,7 +148,7 @@ public class Ia : MonoBehaviour {
 	/// way, and "continuar" otherwise.
 	/// </summary>
 	public string mandarRayo(Vector3 posicion1,Vector3 posicion2,GameObject target ) {
-		string return1="continuar";
+		string resultado="continuar";
 		RaycastHit rayoHit;
 		if (Physics.Linecast(posicion1,posicion2,out rayoHit,layerMask)) {
 			Debug.DrawLine(posicion1, rayoHit.point);
@@ -159,13 +158,13 @@ public class Ia : MonoBehaviour {
 			{
 				if(target==rayoHit.collider.gameObject)
 				{
-					return1="enemigo";
-				}else{return1="erroneo";}
+					resultado="enemigo";
+				}else{resultado="erroneo";}
 			}
 		}else{
 			Debug.DrawLine(posicion1, posicion2);
 
 	}
-		return return1;
+		return resultado;
 	}
 }
